@@ -4,7 +4,7 @@ namespace Norsavo.MetaTagFactory
 {
 	public class TableCellRegion : RegexRegion
 	{
-        private const string REGEX = "<t[hd]((?<rowspan> rowspan=[\"']?[\\d ]+[\"']?)|(?<colspan> colspan=[\"']?[\\d ]+[\"']?)|.*?)*>(?<content>(?><t[hd](.*?)>(?<LEVEL>)|</t[hd]>(?<-LEVEL>)|(?!<t[hd](.*?)>|</t[hd]>).)*(?(LEVEL)(?!)))</t[hd]>";
+        private const string REGEX = "<t[hd]((?<rowspan> rowspan=[\"']?[\\d ]+[\"']?)|(?<colspan> colspan=[\"']?[\\d ]+[\"']?)|(?<width> width=[\"']?[\\d %]+[\"']?)|.*?)*>(?<content>(?><t[hd](.*?)>(?<LEVEL>)|</t[hd]>(?<-LEVEL>)|(?!<t[hd](.*?)>|</t[hd]>).)*(?(LEVEL)(?!)))</t[hd]>";
 		
 		public TableCellRegion (string content, string name, TableRowRegion parent) : base(content, REGEX, name, parent)
 		{				
@@ -60,8 +60,8 @@ namespace Norsavo.MetaTagFactory
             bool widthIsPercentage = false;
             if (match.Groups["width"].Success)
             {
-                width = match.Groups["rowspan"].Value;
-                width = rowspan.Substring(7, rowspan.Length - 7).Trim("\"'".ToCharArray());
+                width = match.Groups["width"].Value;
+                width = width.Substring(7, width.Length - 7).Trim("\"'".ToCharArray());
                 if (width.EndsWith("%"))
                 {
                     widthIsPercentage = true;
