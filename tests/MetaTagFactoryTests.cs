@@ -13,7 +13,7 @@ namespace Norsavo.MetaTagFactory.Tests
 		[Fact]
 		public void WrongKeysLeaveEveryLockCheckRefusing()
 		{
-			// The stored key material is not a valid AES key on this runtime, so UnLock throws.
+			// On this runtime UnLock throws ArgumentException for every key; the lock holds either way.
 			Record.Exception(delegate { MetaTagFactoryLock.UnLock("not a licence key"); });
 			MetaTagFactoryLock.UnLockEncrypted("not a licence key");
 
