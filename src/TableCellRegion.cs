@@ -4,7 +4,7 @@ namespace Norsavo.MetaTagFactory
 {
 	public class TableCellRegion : RegexRegion
 	{
-        private const string REGEX = "<t[hd]((?<rowspan> rowspan=[\"']?[\\d ]+[\"']?)|(?<colspan> colspan=[\"']?[\\d ]+[\"']?)|(?<width> width=[\"']?[\\d %]+[\"']?)|.*?)*>(?<content>(?><t[hd](.*?)>(?<LEVEL>)|</t[hd]>(?<-LEVEL>)|(?!<t[hd](.*?)>|</t[hd]>).)*(?(LEVEL)(?!)))</t[hd]>";
+        private const string REGEX = "<t[hd]((?<rowspan> rowspan=[\"']?[\\d ]*\\d[\"']?)|(?<colspan> colspan=[\"']?[\\d ]*\\d[\"']?)|(?<width> width=[\"']?[\\d %]*[\\d%][\"']?)|.*?)*>(?<content>(?><t[hd](.*?)>(?<LEVEL>)|</t[hd]>(?<-LEVEL>)|(?!<t[hd](.*?)>|</t[hd]>).)*(?(LEVEL)(?!)))</t[hd]>";
 		
 		public TableCellRegion (string content, string name, TableRowRegion parent) : base(content, REGEX, name, parent)
 		{				
