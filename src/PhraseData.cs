@@ -4,126 +4,74 @@ using System.Collections;
 namespace Norsavo.MetaTagFactory
 {
 	/// <summary>
-	/// Orders by phrase text, ignoring case; only PhraseData is accepted.
+	/// Summary description for PhraseData.
 	/// </summary>
-	public class PhraseDataComparer : IComparer
+	public class PhraseData
 	{
-		#region IComparer Members
-		public int Compare(object x, object y) {
-			if(x is PhraseData && y is PhraseData) {
-				return string.Compare(((PhraseData)x).Phrase, ((PhraseData)y).Phrase, true);
-			} else {
-				throw new ArgumentException("Cannot use this Comparer to compare non-PhraseData objects.");
-			}
-		}
-		#endregion
-	}
-
-	/// <summary>
-	/// Higher Count sorts first; equal counts are left unordered.
-	/// </summary>
-	public class PhraseDataCountComparer : IComparer
-	{
-		#region IComparer Members
-		public int Compare(object x, object y) {
-			if(x is PhraseData && y is PhraseData) {
-				PhraseData pdX = (PhraseData)x;
-				PhraseData pdY = (PhraseData)y;
-				
-				if(pdX.Count > pdY.Count) {
-					return -1;
-				} else if(pdX.Count < pdY.Count) {
-					return 1;
-				}
-				
-			} else {
-				throw new ArgumentException("Cannot use this Comparer to compare non-PhraseData objects.");
-			}
-			return 0;
-		}
-		#endregion
-	}
-
-	public class PhraseDataLengthComparer : IComparer
-	{
-		#region IComparer Members
-		public int Compare(object x, object y) {
-			if(x is PhraseData && y is PhraseData) {
-				PhraseData pdX = (PhraseData)x;
-				PhraseData pdY = (PhraseData)y;
-
-				if(pdX.Length > pdY.Length) {
-					return -1;
-				} else if(pdX.Length < pdY.Length) {
-					return 1;
-				}
-			} else {
-				throw new ArgumentException("Cannot use this Comparer to compare non-PhraseData objects.");
-			}
-			return 0;
-		}
-		#endregion
-
-	}
-
-	/// <summary>
-	/// Ranks by Count times (Length + weight/10). Weights outside -10 to 10 are ignored and leave
-	/// 0. With weight 5, Count 3 and Length 2 score 3 × 2.5 = 7.5.
-	/// </summary>
-	public class PhraseDataWeightComparer : IComparer
-	{
-		private int c_weight = 0;
+		private string c_phrase;
+		private ArrayList	c_phrases = new ArrayList(); //Array of Phrase
 		
-		#region Constructors
-		public PhraseDataWeightComparer() {
-		}
+		private int c_length;   // The number of words in the phrase
 
-		public PhraseDataWeightComparer(int weight) {
-			if(weight >= -10 && weight <= 10) {
-				c_weight = weight;
+		public PhraseData (string phrase)
+		{
+			if(MetaTagFactoryLock.LOCKED)
+			{
+				throw new InvalidOperationException ("The MetaTagFactory assembly is locked. Please unlock the assembly before using it.");
+			}	
+
+			c_phrase = phrase;
+
+			// Determine phrasetype(number of words)
+			c_length = c_phrase.Split(" ".ToCharArray()).Length; 
+            
+		} // end of PhraseData()
+
+		public string Phrase
+		{
+			get
+			{
+				return c_phrase;
 			}
 		}
-		#endregion
-		
-		#region IComparer Members
-		public int Compare(object x, object y) {
-			if(x is PhraseData && y is PhraseData) {
-				PhraseData pdX = (PhraseData)x;
-				PhraseData pdY = (PhraseData)y;
 
-				float weightX = (pdX.Count * (pdX.Length + c_weight/10f));
-				float weightY = (pdY.Count * (pdY.Length + c_weight/10f));
-
-				if(weightX > weightY) {
-					return -1;
-				} else if(weightX < weightY) {
-					return 1;
-				}
-
-				// Ties fall back to longer Length, then higher Count, then longer phrase text;
-				// only equal values in all four return 0.
-				if(pdX.Length > pdY.Length) {
-					return -1;
-				} else if(pdX.Length < pdY.Length) {
-					return 1;
-				}
-
-				if(pdX.Count > pdY.Count) {
-					return -1;
-				} else if(pdX.Count < pdY.Count) {
-					return 1;
-				}
-
-				if(pdX.Phrase.Length > pdY.Phrase.Length) {
-					return -1;
-				} else if(pdX.Phrase.Length < pdY.Phrase.Length) {
-					return 1;
-				}
-			} else {
-				throw new ArgumentException("Cannot use this Comparer to compare non-PhraseData objects.");
+		public int Count
+		{
+			get
+			{
+				return c_phrases.Count;
 			}
-			return 0;
 		}
-		#endregion
-	}
+
+		public int Length
+		{
+			get
+			{
+				return c_length;
+			}
+		}
+
+		public Phrase[] Phrases
+		{
+			get
+			{
+				return (Phrase[])c_phrases.ToArray(typeof(Phrase));
+			}			
+		}
+
+		public void AddPhrase(Phrase phrase)
+		{
+			if(!c_phrases.Contains(phrase))
+			{
+				if(phrase.Text == c_phrase)
+					c_phrases.Add(phrase);
+			}
+		}
+
+        public void RemovePhrase(Phrase phrase)
+        {
+            c_phrases.Remove(phrase);
+        }
+
+	} // end of PhraseData
 }
