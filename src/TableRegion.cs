@@ -41,8 +41,7 @@ namespace Norsavo.MetaTagFactory
 		
 		protected override RegexRegion GetRegion(string content, string regex, string name)
 		{					
-			TableRowRegion tableRowRegion = new TableRowRegion(content, name, this);
-		    return tableRowRegion;
+			return new TableRowRegion(content, name, this);
 		}
 	}
 

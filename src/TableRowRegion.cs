@@ -11,8 +11,7 @@ namespace Norsavo.MetaTagFactory
 
         protected override RegexRegion GetRegion(string content, string regex, string name)
         {
-            TableCellRegion tableCellRegion = new TableCellRegion(content, name, this);
-		    return tableCellRegion;
+            return new TableCellRegion(content, name, this);
         }
     }
 
